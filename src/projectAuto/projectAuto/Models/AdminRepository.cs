@@ -1,0 +1,8 @@
+using System.Web;
+
+namespace projectAuto.Models
+{
+    public class AdminRepository
+    {
+    }
+}

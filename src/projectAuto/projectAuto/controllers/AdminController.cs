@@ -1,0 +1,123 @@
+using projectAuto.Models;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace projectAuto.Controllers
+{
+    public class ADMINController : Controller
+    {
+        private autoEntities4 db = new autoEntities4();
+
+        // GET: Admin
+
+        
+        public ActionResult Index()
+        {
+            return View();
+        }
+        public ActionResult adhome()
+        {
+            return View();
+        }
+        public ActionResult register()
+        {
+            return View();
+        }
+        public ActionResult signup(admin loginInfo, admin NewLOginPswd)
+        {
+            admin user = db.admins.FirstOrDefault(x => x.adminname == loginInfo.adminname);
+            if (user != null && user.adminname == loginInfo.adminname && user.password == loginInfo.password)
+            {
+                user.password = NewLOginPswd.password;
+                db.SaveChanges();
+                return RedirectToAction("adhome");
+
+            }
+            else
+
+                return RedirectToAction("register");
+        }
+        public ActionResult adminadd(admin loginInfo)
+        {
+            return RedirectToAction("additem");
+        }
+        public ActionResult admindel(admin loginInfo)
+        {
+            return RedirectToAction("delitem");
+        }
+        public ActionResult adminupdate(admin loginInfo)
+        {
+            return RedirectToAction("updateitem");
+        }
+        public ActionResult adminview(admin loginInfo)
+        {
+            return RedirectToAction("viewitem");
+        }
+        public ActionResult additem()
+        {
+            return View();
+        }
+        public ActionResult delitem()
+        {
+            return View(db.items.ToList());
+        }
+        public ActionResult updateitem()
+        {
+            return View(db.items.ToList());
+        }
+        public ActionResult viewitem()
+        {
+            return View(db.items.ToList());
+        }
+        [HttpPost]
+        public ActionResult additem(item c)
+        {
+           
+            var f = Request.Files[0];
+            string fileName = Path.GetFileName(f.FileName);
+            f.SaveAs(Server.MapPath("~/images/" + fileName));
+            string x = "/images/" + fileName;
+            c.image = x;
+            db.items.Add(c);
+            db.SaveChanges();
+            return RedirectToAction("additem");
+        }
+        public ActionResult Edit(int id)
+        {
+            return View(db.items.First(s => s.I_Id == id));
+        }
+        public ActionResult Delete(int id)
+        {
+            var cust = db.items.First(x => x.I_Id == id);
+            db.items.Remove(cust);
+            db.SaveChanges();
+            return RedirectToAction("delitem");
+
+        }
+        public ActionResult EditOK(int id)
+        {
+
+            var cust = db.items.First(s => s.I_Id == id);
+            
+            cust.iname = Request["name"];
+            
+            cust.image = Request["image"];
+            cust.icolor = Request["color"];
+            int x = int.Parse(Request["comp_Id"]);
+            cust.comp_Id = x;
+           
+            cust.iprice = int.Parse(Request["iprice"]);
+            
+            cust.quantity = int.Parse(Request["quantity"]);
+            cust.warranty = Request["warranty"];
+
+            db.SaveChanges();
+            return RedirectToAction("updateitem");
+
+        }
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Application Inherits="projectAuto.MvcApplication" Language="C#" %>

@@ -12,6 +12,12 @@ namespace projectAuto.Controllers
     {
         private autoEntities4 db = new autoEntities4();
 
+        protected override void OnActionExecuting(ActionExecutingContext filterContext)
+        {
+            if (Session["Username"] == null)
+                filterContext.Result = RedirectToAction("myaccount", "home");
+        }
+
         // GET: Admin
 
         
@@ -78,7 +84,9 @@ namespace projectAuto.Controllers
         {
            
             var f = Request.Files[0];
-            string fileName = Path.GetFileName(f.FileName);
+            string fileName = Guid.NewGuid() + "-" + Path.GetFileName(f.FileName);
+            if (!new[] { ".jpg", ".jpeg", ".png", ".gif" }.Contains(Path.GetExtension(fileName).ToLower()))
+                return RedirectToAction("additem");
             f.SaveAs(Server.MapPath("~/images/" + fileName));
             string x = "/images/" + fileName;
             c.image = x;
@@ -90,6 +98,7 @@ namespace projectAuto.Controllers
         {
             return View(db.items.First(s => s.I_Id == id));
         }
+        [HttpPost]
         public ActionResult Delete(int id)
         {
             var cust = db.items.First(x => x.I_Id == id);

@@ -96,6 +96,7 @@ namespace projectAuto.Controllers
            
             db.customers.Add(c);
             db.SaveChanges();
+            Session["cust_Id"] = c.cust_Id;
 
             return RedirectToAction("cart");
         }
@@ -108,9 +109,9 @@ namespace projectAuto.Controllers
             item.quantity = item.quantity - 1;
             b.b_quantity = 1;
             int i1 = 0;
-            foreach (var x in db.customers.Select(o => o))
+            if (Session["cust_Id"] != null)
             {
-                i1 = x.cust_Id;
+                i1 = (int)Session["cust_Id"];
             }
             b.cust_Id = i1;
             

@@ -33,12 +33,12 @@ namespace projectAuto.Controllers
         {
             return View();
         }
-        public ActionResult signup(admin loginInfo, admin NewLOginPswd)
+        public ActionResult signup(admin loginInfo, admin newLoginPswd)
         {
             admin user = db.admins.FirstOrDefault(x => x.adminname == loginInfo.adminname);
             if (user != null && user.adminname == loginInfo.adminname && user.password == loginInfo.password)
             {
-                user.password = NewLOginPswd.password;
+                user.password = newLoginPswd.password;
                 db.SaveChanges();
                 return RedirectToAction("adhome");
 
@@ -88,8 +88,7 @@ namespace projectAuto.Controllers
             if (!new[] { ".jpg", ".jpeg", ".png", ".gif" }.Contains(Path.GetExtension(fileName).ToLower()))
                 return RedirectToAction("additem");
             f.SaveAs(Server.MapPath("~/images/" + fileName));
-            string x = "/images/" + fileName;
-            c.image = x;
+            c.image = "/images/" + fileName;
             db.items.Add(c);
             db.SaveChanges();
             return RedirectToAction("additem");
@@ -101,8 +100,8 @@ namespace projectAuto.Controllers
         [HttpPost]
         public ActionResult Delete(int id)
         {
-            var cust = db.items.First(x => x.I_Id == id);
-            db.items.Remove(cust);
+            var item = db.items.First(x => x.I_Id == id);
+            db.items.Remove(item);
             db.SaveChanges();
             return RedirectToAction("delitem");
 
@@ -110,19 +109,18 @@ namespace projectAuto.Controllers
         public ActionResult EditOK(int id)
         {
 
-            var cust = db.items.First(s => s.I_Id == id);
+            var item = db.items.First(s => s.I_Id == id);
             
-            cust.iname = Request["name"];
+            item.iname = Request["name"];
             
-            cust.image = Request["image"];
-            cust.icolor = Request["color"];
-            int x = int.Parse(Request["comp_Id"]);
-            cust.comp_Id = x;
+            item.image = Request["image"];
+            item.icolor = Request["color"];
+            item.comp_Id = int.Parse(Request["comp_Id"]);
            
-            cust.iprice = int.Parse(Request["iprice"]);
+            item.iprice = int.Parse(Request["iprice"]);
             
-            cust.quantity = int.Parse(Request["quantity"]);
-            cust.warranty = Request["warranty"];
+            item.quantity = int.Parse(Request["quantity"]);
+            item.warranty = Request["warranty"];
 
             db.SaveChanges();
             return RedirectToAction("updateitem");

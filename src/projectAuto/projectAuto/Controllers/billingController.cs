@@ -47,12 +47,12 @@ namespace projectAuto.Controllers
             b.date = mytime.ToString();
             item.quantity = item.quantity - 1;
             b.b_quantity = 1;
-            int i1 = 0;
+            int custId = 0;
             if (Session["cust_Id"] != null)
             {
-                i1 = (int)Session["cust_Id"];
+                custId = (int)Session["cust_Id"];
             }
-            b.cust_Id = i1;
+            b.cust_Id = custId;
            
             g.name = item.iname;
             g.price = item.iprice.ToString();
